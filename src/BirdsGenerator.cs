@@ -31,12 +31,12 @@ public class BirdsGenerator : MonoBehaviour
 
     void spawn()
     {
-        int rnd = Random.Range(0, prefabs.Length);
+        int bird = Random.Range(0, prefabs.Length);
         float[] y_points = { -3.27f, -2.55f, -1.83f };
-        int rnd1 = Random.Range(0, y_points.Length);
+        int lane = Random.Range(0, y_points.Length);
 
-        Vector2 position = new Vector2(-8.7f, y_points[rnd1]);
-        GameObject clone = Instantiate(prefabs[rnd], position, prefabs[rnd].transform.rotation);
+        Vector2 position = new Vector2(-8.7f, y_points[lane]);
+        GameObject clone = Instantiate(prefabs[bird], position, prefabs[bird].transform.rotation);
         // Each bird is removed after 4 seconds, even if it is never hit.
         Destroy(clone, 4f);
         StartCoroutine(generator());
