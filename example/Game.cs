@@ -69,7 +69,7 @@ public static class Game
         new GameObject("lower", typeof(loverCollider)) { tag = "lower" };
         new GameObject("upcollider") { tag = "upcollider" };
         new GameObject("kill", typeof(kill));
-        // Prefabs are no objects of the scene.
+        // Prefabs are not objects in the scene.
         Engine.objects.RemoveAll(o => o.name is "bird" or "particle");
     }
 }
